@@ -34,6 +34,12 @@ public class BallMove : MonoBehaviour
 
         if (Input.GetKey(KeyCode.Escape))
             Application.Quit();
+
+        if (AllowInput && Input.GetKeyDown(KeyCode.R))
+        {
+            // Reloads build index 0, so the level must be first in the build list.
+            SceneManager.LoadScene(0);
+        }
     }
 
     /// <summary>
@@ -49,6 +55,7 @@ public class BallMove : MonoBehaviour
 
     void Die()
     {
+        SceneManager.LoadScene(0);
     }
 
     void OnCollisionStay(Collision c)
@@ -74,13 +81,5 @@ public class BallMove : MonoBehaviour
         {
             rb.AddForce(Vector3.back * Speed);
         }
-        // GetKeyDown can miss presses when read in FixedUpdate, since the key-down flag lasts one
-        // rendered frame.
-        if (Input.GetKeyDown(KeyCode.R))
-        {
-            // Reloads build index 0, so the level must be first in the build list.
-            SceneManager.LoadScene(0);
-        }
-
     }
 }
