@@ -1,4 +1,4 @@
-// The start: does the host's part that Unity would do. It builds the level that the scene would
+// Does the host's part that Unity would do: builds the level that the scene would
 // hold, runs frames and reads typed keys (see README.md), and prints what the player would see.
 using TMPro;
 using UnityEngine;
